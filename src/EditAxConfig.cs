@@ -1,0 +1,149 @@
+using System;
+using System.Windows.Forms;
+
+namespace AxDynManager
+{
+    public partial class EditAxConfig : Form
+    {
+
+        AXConfigData clsDataAXConfigList;
+
+
+        /// <summary>
+        /// The instance passed in is edited in place by returnValue, so the caller sees the changes
+        /// through its own reference.
+        /// </summary>
+        public EditAxConfig(AXConfigData _clsDataAXConfigList)
+        {
+            InitializeComponent();
+            clsDataAXConfigList = _clsDataAXConfigList;
+            // Must run before InitFieldValues so the combo boxes already hold their items when
+            // their Text is set.
+            InitFieldProperties();
+            InitFieldValues();
+        }
+
+        /// <summary>
+        /// Fill all Comboboxes with Enums
+        /// </summary>
+        private void InitFieldProperties()
+        {
+            // All AX versions in dropdown
+            foreach (string axVersionString in Enum.GetNames(typeof(AXConfigData.AXVersions)))
+            {
+                cbAxVersion.Items.Add(axVersionString);
+            }
+
+            // All Layers in dropdown
+            if (clsDataAXConfigList.axVersion == AXConfigData.AXVersions.AX50) // AX version 5.0
+            {
+                // The layer list is chosen once from the stored version. Picking another version
+                // in cbAxVersion does not refill it or re-enable the disabled controls.
+                foreach (string aolString in Enum.GetNames(typeof(AXConfigData.AolLayers50)))
+                {
+                    cbAol.Items.Add(aolString);
+                }
+
+                // Disable Model, Development and Noauto values because not possible in AX 5.0
+                tbModel.Enabled = false;
+                cbDevelopment.Enabled = false;
+                cbNoauto.Enabled = false;
+            }
+            else // Newer AX versions
+            {
+                foreach (string aolString in Enum.GetNames(typeof(AXConfigData.AolLayers60)))
+                {
+                    cbAol.Items.Add(aolString);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Fill all StandarControls with variables
+        /// </summary>
+        private void InitFieldValues()
+        {
+            tbName.Text = clsDataAXConfigList.name;
+            cbAxVersion.Text = clsDataAXConfigList.axVersion.ToString();
+            tbBinDir.Text = clsDataAXConfigList.parmBinDir;
+            tbLog.Text = clsDataAXConfigList.parmLog;
+            tbAOS2.Text = clsDataAXConfigList.parmAOS2;
+            // Only the exact string "1" checks the box. Null or any other value leaves it
+            // unchecked.
+            if (clsDataAXConfigList.parmAosencryption == "1") cbAosEncryption.Checked = true;
+            cbUseserverprinters.Checked = clsDataAXConfigList.parmUseserverprinters;
+            cbAol.Text = clsDataAXConfigList.parmAol;
+            tbAolCode.Text = clsDataAXConfigList.parmAolCode;
+            cbGlobalbreakpoints.Checked = clsDataAXConfigList.parmGlobalbreakpoints;
+            if (clsDataAXConfigList.parmXppdebug == "1") cbXppdebug.Checked = true;
+            tbCompany.Text = clsDataAXConfigList.parmCompany;
+            tbStartupmsg.Text = clsDataAXConfigList.parmStartupmsg;
+            tbLanguage.Text = clsDataAXConfigList.parmLanguage;
+            cbDevelopment.Checked = clsDataAXConfigList.parmDevelopment;
+            tbModel.Text = clsDataAXConfigList.parmModel;
+            cbNoauto.Checked = clsDataAXConfigList.parmNoauto;
+        }
+
+        /// <summary>
+        /// Copies every control back into the same object and returns it, with no validation of the
+        /// text fields.
+        /// </summary>
+        public AXConfigData returnValue()
+        {
+            clsDataAXConfigList.name = tbName.Text;
+            // Enum.Parse throws if the combo text is not an AXVersions name, for example when text
+            // was typed into the box or it was left empty.
+            clsDataAXConfigList.axVersion = (AXConfigData.AXVersions) Enum.Parse(typeof(AXConfigData.AXVersions), cbAxVersion.Text);
+            clsDataAXConfigList.parmBinDir = tbBinDir.Text;
+            clsDataAXConfigList.parmLog = tbLog.Text;
+            clsDataAXConfigList.parmAOS2 = tbAOS2.Text;
+            // Unchecked is stored as null rather than "0", so a value other than "1" read at load
+            // is not kept.
+            if (cbAosEncryption.Checked) clsDataAXConfigList.parmAosencryption = "1"; else clsDataAXConfigList.parmAosencryption = null;
+            clsDataAXConfigList.parmUseserverprinters = cbUseserverprinters.Checked;
+            clsDataAXConfigList.parmAol = cbAol.Text;
+            clsDataAXConfigList.parmAolCode = tbAolCode.Text;
+            clsDataAXConfigList.parmGlobalbreakpoints = cbGlobalbreakpoints.Checked;
+            if (cbXppdebug.Checked) clsDataAXConfigList.parmXppdebug = "1"; else clsDataAXConfigList.parmXppdebug = null;
+            clsDataAXConfigList.parmCompany = tbCompany.Text;
+            clsDataAXConfigList.parmStartupmsg = tbStartupmsg.Text;
+            clsDataAXConfigList.parmLanguage = tbLanguage.Text;
+            clsDataAXConfigList.parmDevelopment = cbDevelopment.Checked;
+            clsDataAXConfigList.parmModel = tbModel.Text;
+            clsDataAXConfigList.parmNoauto = cbNoauto.Checked;
+
+            return clsDataAXConfigList;
+        }
+
+        // Bin folder dialog
+        private void bOpenFileBin_Click(object sender, EventArgs e)
+        {
+            FolderBrowserDialog dlg = new FolderBrowserDialog();
+            dlg.SelectedPath = tbBinDir.Text;
+            dlg.ShowDialog();
+
+            // Checked whatever the dialog result. On cancel SelectedPath still holds the preset
+            // path, so the text box keeps its value.
+            if (!String.IsNullOrWhiteSpace(dlg.SelectedPath))
+            {
+                tbBinDir.Text = dlg.SelectedPath;
+            }
+
+        }
+
+        //Log Folder dialog
+        private void bOpenFileLog_Click(object sender, EventArgs e)
+        {
+            // Log Folder dialog
+            FolderBrowserDialog dlg = new FolderBrowserDialog();
+            dlg.SelectedPath = tbLog.Text;
+            dlg.ShowDialog();
+
+            if (!String.IsNullOrWhiteSpace(dlg.SelectedPath))
+            {
+                tbLog.Text = dlg.SelectedPath;
+            }
+        }
+
+    }
+}
