@@ -37,6 +37,7 @@ namespace AxDynManager
             this.AOSServiceDataListGridView.Location = new System.Drawing.Point(359, 12);
             this.AOSServiceDataListGridView.Name = "AOSServiceDataListGridView";
             this.AOSServiceDataListGridView.Size = new System.Drawing.Size(940, 280);
+            this.AOSServiceDataListGridView.ColumnWidthChanged += new System.Windows.Forms.DataGridViewColumnEventHandler(this.DataGridView_ColumnWidthChanged);
             this.AOSServiceDataListGridView.TabIndex = 0;
             // 
             // ComputerDataListGridView
@@ -45,6 +46,7 @@ namespace AxDynManager
             this.ComputerDataListGridView.Location = new System.Drawing.Point(13, 12);
             this.ComputerDataListGridView.Name = "ComputerDataListGridView";
             this.ComputerDataListGridView.Size = new System.Drawing.Size(340, 280);
+            this.ComputerDataListGridView.ColumnWidthChanged += new System.Windows.Forms.DataGridViewColumnEventHandler(this.DataGridView_ColumnWidthChanged);
             this.ComputerDataListGridView.TabIndex = 1;
             // 
             // debugMessageTxtBox

@@ -11,6 +11,7 @@ namespace AxDynManager
         List<ComputerData> ComputerDataList = new List<ComputerData>();
         BindingSource AOSServiceDataListBinding = new BindingSource();
         BindingSource ComputerDataListBinding = new BindingSource();
+        SettingsDataManager settingsDataManager = new SettingsDataManager();
 
         /// <summary>
         /// The caller's lists are kept by reference, so the field initializers are discarded and
@@ -39,6 +40,7 @@ namespace AxDynManager
                 // from the list's current contents. An empty list leaves the grid as it was.
                 AOSServiceDataListGridView.DataSource = null;
                 AOSServiceDataListGridView.DataSource = AOSServiceDataListBinding;
+                settingsDataManager.LoadConfigDataGridView(AOSServiceDataListGridView);
             }
 
             // Computer DataGridView update
@@ -46,6 +48,7 @@ namespace AxDynManager
             {
                 ComputerDataListGridView.DataSource = null;
                 ComputerDataListGridView.DataSource = ComputerDataListBinding;
+                settingsDataManager.LoadConfigDataGridView(ComputerDataListGridView);
             }
 
 
@@ -58,6 +61,14 @@ namespace AxDynManager
                 debugMessageTxtBox.Text = System.IO.File.ReadAllText(FileName);
                 debugMessageTxtBox.AppendText("");
             }
+        }
+
+        /// <summary>
+        /// Rebinding rebuilds the columns, so each width change is saved and loaded again after it.
+        /// </summary>
+        private void DataGridView_ColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)
+        {
+            settingsDataManager.SaveConfigDataGridView((DataGridView)sender);
         }
 
         public void AddMessage(String _text)
