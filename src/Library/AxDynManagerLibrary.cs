@@ -515,8 +515,9 @@ namespace AxDynManager.Library
             // Liste bereinigen wenn Computer nicht mehr in der AOSServiceList ist 
             if (_AOSServiceList.Count != _AOSServiceListView.Items.Count)
             {
-                // Rows are matched by the machine name in column 2.
-                foreach (ListViewItem item in _AOSServiceListView.Items)
+                // Rows are matched by the machine name in column 2; a copy is walked, since rows
+                // are removed on the way.
+                foreach (ListViewItem item in _AOSServiceListView.Items.Cast<ListViewItem>().ToList())
                 {
                     // Column 2 holds the machine name because the item's own text is empty and the
                     // first added sub-item is the id.
@@ -530,9 +531,8 @@ namespace AxDynManager.Library
 
             foreach (AOSServiceData AOSServiceData in _AOSServiceList.Where(x => x.RecordUpdated))
             {
-                // The lookup is by the id text; FindItemWithText also matches prefixes, so an id
-                // of 1 can match an item whose text starts with "1", such as 12.
-                ListViewItem actListViewItem = _AOSServiceListView.FindItemWithText(AOSServiceData.ServiceId.ToString());
+                // The lookup is by the whole id text in column 1.
+                ListViewItem actListViewItem = _AOSServiceListView.Items.Cast<ListViewItem>().FirstOrDefault(x => x.SubItems[1].Text == AOSServiceData.ServiceId.ToString());
                 if (actListViewItem == null)
                 {
                     actListViewItem = new ListViewItem();
