@@ -5,7 +5,7 @@ set -euo pipefail
 top=$(cd "$(dirname "$0")/.." && pwd)
 dotnet build -v q -nologo "$top/tests/AxDynManager.Tests"
 work=$(mktemp -d)
-mkdir -p "$work/home" "$work/registry"
+mkdir -p "$work/home/Desktop" "$work/registry"
 cp -r "$top/stubs/registry/LocalMachine" "$work/registry/"
 export DOTNET_CLI_HOME="$HOME" HOME="$work/home" MONO_REGISTRY_PATH="$work/registry" MONO_IOMAP=all
 unset XDG_DATA_HOME XDG_CONFIG_HOME

@@ -34,7 +34,7 @@ namespace AxDynManager.Tests
             Settings(s => s.lastVersion = typeof(MainForm).Assembly.GetName().Version.ToString());
         }
 
-        public void Dispose()
+        public virtual void Dispose()
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Close();
             Environment.CurrentDirectory = startFolder;
