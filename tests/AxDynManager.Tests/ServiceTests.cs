@@ -95,9 +95,14 @@ namespace AxDynManager.Tests
 
             OpenWithServices("localhost");
 
-            Form debugInfoForm = Application.OpenForms.OfType<DebugInfoForm>().Single();
+            DebugInfoForm debugInfoForm = Application.OpenForms.OfType<DebugInfoForm>().Single();
             Assert.True(Ui.Pump(() => Ui.Find<TextBox>(debugInfoForm, "debugMessageTxtBox").Text.Contains("refresh: 1 of 1 computers online, 1 services")));
-            Assert.Equal(1, Ui.Find<DataGridView>(debugInfoForm, "AOSServiceDataListGridView").Rows.Cast<DataGridViewRow>().Count(x => !x.IsNewRow));
+            DataGridView grid = Ui.Find<DataGridView>(debugInfoForm, "AOSServiceDataListGridView");
+            Assert.Equal(1, grid.Rows.Cast<DataGridViewRow>().Count(x => !x.IsNewRow));
+
+            grid.Columns[2].Width = 77;
+            debugInfoForm.UpdateGridView();
+            Assert.Equal(77, grid.Columns[2].Width);
         }
 
         [Fact]
