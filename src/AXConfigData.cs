@@ -50,12 +50,13 @@ namespace AxDynManager
             // Falls back to the older "|" separator when ";" gives fewer than 5 fields. Either way
             // all 17 fields are required, or indexing throws.
             if(fields.Length<5) fields = _csvString.Split(char.Parse(fieldSeperatorOld));
+            // Text fields are joined by ';', which is also the field separator, so semicolons in
+            // them are stored as '¤' and turned back here.
+            fields = fields.Select(x => x.Replace('¤', ';')).ToArray();
             name = fields[i++];
             axVersion = (AXVersions)Enum.Parse(typeof(AXVersions), fields[i++]);
             parmBinDir = fields[i++];
             parmLog = fields[i++];
-            // AOS entries are joined by ';', which is also the field separator, so they are stored
-            // with '¤' and turned back here.
             parmAOS2 = fields[i++].Replace('¤', ';');  // Restore the semi-colons between multiple AOS entries
             parmAosencryption = fields[i++];
             parmUseserverprinters = Boolean.Parse(fields[i++]);
@@ -80,7 +81,7 @@ namespace AxDynManager
             string parmString = "";
 
             // User deffined
-            if (parmLog != null && parmLog != "") parmString += " -log=" + parmLog.Replace(' ', '_');
+            if (parmLog != null && parmLog != "") parmString += " -log=" + (parmLog.Contains(" ") ? "\"" + parmLog.TrimEnd('\\') + "\"" : parmLog);
             if (parmAOS2 != null && parmAOS2 != "")
             {
                 // Each ';'-separated AOS entry becomes its own -AOS2 switch, e.g. "a@h:2712;b@h"
@@ -122,23 +123,23 @@ namespace AxDynManager
         {
             // Null strings are written as empty fields; on reading they come back as "" rather
             // than null, which getParmString treats the same way.
-            string csvString = name + fieldSeperator;
+            string csvString = name?.Replace(';', '¤') + fieldSeperator;
             csvString += axVersion + fieldSeperator;
-            csvString += parmBinDir + fieldSeperator;
-            csvString += parmLog + fieldSeperator;
+            csvString += parmBinDir?.Replace(';', '¤') + fieldSeperator;
+            csvString += parmLog?.Replace(';', '¤') + fieldSeperator;
             csvString += (parmAOS2 ?? "").Replace(';', '¤') + fieldSeperator;
-            csvString += parmAosencryption + fieldSeperator;
+            csvString += parmAosencryption?.Replace(';', '¤') + fieldSeperator;
             csvString += parmUseserverprinters.ToString() + fieldSeperator;
-            csvString += parmAol + fieldSeperator;
-            csvString += parmAolCode + fieldSeperator;
+            csvString += parmAol?.Replace(';', '¤') + fieldSeperator;
+            csvString += parmAolCode?.Replace(';', '¤') + fieldSeperator;
             csvString += parmGlobalbreakpoints.ToString() + fieldSeperator;
-            csvString += parmXppdebug + fieldSeperator;
-            csvString += parmCompany + fieldSeperator;
-            csvString += parmStartupmsg + fieldSeperator;
-            csvString += parmLanguage + fieldSeperator;
+            csvString += parmXppdebug?.Replace(';', '¤') + fieldSeperator;
+            csvString += parmCompany?.Replace(';', '¤') + fieldSeperator;
+            csvString += parmStartupmsg?.Replace(';', '¤') + fieldSeperator;
+            csvString += parmLanguage?.Replace(';', '¤') + fieldSeperator;
 
             csvString += parmDevelopment.ToString() + fieldSeperator;
-            csvString += parmModel + fieldSeperator;
+            csvString += parmModel?.Replace(';', '¤') + fieldSeperator;
             csvString += parmNoauto.ToString();
 
             return csvString;

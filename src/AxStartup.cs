@@ -9,22 +9,22 @@ namespace AxDynManager
     {
         public static void StartAX(AXConfigData _clsDataAXConfigList)
         {
-            Process process = new Process(); //创建新进程引擎
+            using Process process = new Process(); //创建新进程引擎
             ProcessStartInfo startInfo = new ProcessStartInfo();  //创建新进程信息引擎
             UtilLogging.LogMessageToFile(string.Format("AXStartup.StartAX called with {0}",_clsDataAXConfigList.ToString()));
 
-            // Both directories must exist, after environment variables are expanded, or nothing is
-            // started; a null path here throws in ExpandEnvironmentVariables.
+            // The bin directory, and the log directory when one is set, must exist after environment
+            // variables are expanded, or nothing is started; a null bin path throws in
+            // ExpandEnvironmentVariables.
             if (!AxBinDirExists(_clsDataAXConfigList.parmBinDir)) return;
-            if (!AxLogDirExists(_clsDataAXConfigList.parmLog)) return;
+            if (!string.IsNullOrEmpty(_clsDataAXConfigList.parmLog) && !AxLogDirExists(_clsDataAXConfigList.parmLog)) return;
             
             startInfo.WindowStyle = ProcessWindowStyle.Hidden;
 
-            startInfo.WorkingDirectory = _clsDataAXConfigList.parmBinDir;
+            startInfo.WorkingDirectory = Environment.ExpandEnvironmentVariables(_clsDataAXConfigList.parmBinDir);
 
-            // Resolved against the working directory above, which is the bin directory; the
-            // existence check below joins the unexpanded path, so it can differ from the expanded
-            // one checked earlier.
+            // Resolved against the working directory above, which is the expanded bin directory
+            // checked earlier.
             startInfo.FileName = "ax32.exe";
             
 

@@ -107,7 +107,7 @@ namespace AxDynManager
 
             // Opened writable although only read; this can fail for a user without write access to
             // the key.
-            RegistryKey key = Registry.CurrentUser.OpenSubKey(regKeyBase, true);
+            using RegistryKey key = Registry.CurrentUser.OpenSubKey(regKeyBase, true);
             var names = key.GetSubKeyNames();
 
             foreach (String name in names)
@@ -127,11 +127,11 @@ namespace AxDynManager
         /// </summary>
         private static String findRegKeyBase()
         {
-            RegistryKey key = Registry.CurrentUser.OpenSubKey(regKeyBaseAX50);
-            if (key != null) return regKeyBaseAX50;
+            using (RegistryKey key = Registry.CurrentUser.OpenSubKey(regKeyBaseAX50))
+                if (key != null) return regKeyBaseAX50;
 
-            key = Registry.CurrentUser.OpenSubKey(regKeyBaseAX60);
-            if (key != null) return regKeyBaseAX60;
+            using (RegistryKey key = Registry.CurrentUser.OpenSubKey(regKeyBaseAX60))
+                if (key != null) return regKeyBaseAX60;
 
             return "";
         }
@@ -139,17 +139,17 @@ namespace AxDynManager
         private static AXConfigData getAXConfigReg(string _name, string _regKey)
         {
             AXConfigData axConfigData = new AXConfigData();
-            RegistryKey key = Registry.CurrentUser.OpenSubKey(_regKey, true);
+            using RegistryKey key = Registry.CurrentUser.OpenSubKey(_regKey, true);
 
             axConfigData.name = _name;
 
-            // The version comes from the key path text, and the 5.0 check runs first, so a
-            // configuration named with "5.0" under the 6.0 key would be tagged AX50.
-            if (_regKey.Contains("5.0"))
+            // The version comes from the base key the path starts with, not from the
+            // configuration's name.
+            if (_regKey.StartsWith(regKeyBaseAX50))
             {
                 axConfigData.axVersion = AXConfigData.AXVersions.AX50;
             }
-            else if (_regKey.Contains("6.0"))
+            else if (_regKey.StartsWith(regKeyBaseAX60))
             {
                 axConfigData.axVersion = AXConfigData.AXVersions.AX60;
             }

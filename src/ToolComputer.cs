@@ -13,7 +13,7 @@ namespace AxDynManager
         {
             Stopwatch sw = Stopwatch.StartNew();
 
-            Ping x = new Ping();
+            using Ping x = new Ping();
             PingReply reply;
 
             // Send throws for names that cannot be resolved. That case is reported as offline

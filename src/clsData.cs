@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Linq;
 namespace AxDynManager
 {
     public class clsDataAXConfigList
@@ -11,10 +12,9 @@ namespace AxDynManager
         public clsDataAXConfigList(string _csvString)
         {
             int i = 0;
-            // The separator is a single character, so any field holding a semicolon shifts every
-            // later field and breaks parsing; fewer than 17 fields throws
-            // IndexOutOfRangeException.
-            string[] csv = _csvString.Split(char.Parse(fieldSeperator));
+            // The separator is a single character, so semicolons inside fields are stored as '¤'
+            // and turned back here; fewer than 17 fields throws IndexOutOfRangeException.
+            string[] csv = _csvString.Split(char.Parse(fieldSeperator)).Select(x => x.Replace('¤', ';')).ToArray();
             name = csv[i++];
             // Enum.Parse is case-sensitive here and throws on names outside AXVersions, such as an
             // empty field.
@@ -44,9 +44,9 @@ namespace AxDynManager
         public string getParmString()
         {
             string parmstring = "";
-            // Spaces in the log value become underscores, so a name like "my log" is passed as
-            // "-log=my_log" and cannot split the argument.
-            if (parmLog != null && parmLog != "")                               parmstring = parmstring + " -log=" + parmLog.Replace(' ', '_');
+            // A log value with spaces is quoted, so a name like "my log" is passed as
+            // -log="my log" and cannot split the argument.
+            if (parmLog != null && parmLog != "")                               parmstring = parmstring + " -log=" + (parmLog.Contains(" ") ? "\"" + parmLog.TrimEnd('\\') + "\"" : parmLog);
             // Empty and null string options are both skipped, so an option cannot be passed with
             // an empty value.
             if (parmAOS2 != null && parmAOS2 != "")                             parmstring = parmstring + " -AOS2=" + parmAOS2;
@@ -74,22 +74,22 @@ namespace AxDynManager
             // Null strings concatenate as empty, so they come back as empty strings after a reload
             // rather than null.
             return 
-                name + fieldSeperator
+                name?.Replace(';', '¤') + fieldSeperator
             +   axVersion + fieldSeperator
-            +   parmBinDir + fieldSeperator
-            +   parmLog + fieldSeperator
-            +   parmAOS2 + fieldSeperator
-            +   parmAosencryption + fieldSeperator
+            +   parmBinDir?.Replace(';', '¤') + fieldSeperator
+            +   parmLog?.Replace(';', '¤') + fieldSeperator
+            +   parmAOS2?.Replace(';', '¤') + fieldSeperator
+            +   parmAosencryption?.Replace(';', '¤') + fieldSeperator
             +   parmUseserverprinters.ToString() + fieldSeperator
-            +   parmAol + fieldSeperator
-            +   parmAolCode + fieldSeperator
+            +   parmAol?.Replace(';', '¤') + fieldSeperator
+            +   parmAolCode?.Replace(';', '¤') + fieldSeperator
             +   parmGlobalbreakpoints.ToString() + fieldSeperator
-            +   parmXppdebug + fieldSeperator
-            +   parmCompany + fieldSeperator
-            +   parmStartupmsg + fieldSeperator
-            +   parmLanguage + fieldSeperator
+            +   parmXppdebug?.Replace(';', '¤') + fieldSeperator
+            +   parmCompany?.Replace(';', '¤') + fieldSeperator
+            +   parmStartupmsg?.Replace(';', '¤') + fieldSeperator
+            +   parmLanguage?.Replace(';', '¤') + fieldSeperator
             +   parmDevelopment.ToString() + fieldSeperator
-            +   parmModel + fieldSeperator
+            +   parmModel?.Replace(';', '¤') + fieldSeperator
             +   parmNoauto.ToString() 
             ;
 

@@ -72,6 +72,7 @@ namespace AxDynManager
 
                 }
             }
+            foreach (ServiceController service in serviceCollection) service.Dispose();
         }
 
         public static ServiceController findServices(string computerName, string serviceName)
@@ -97,10 +98,12 @@ namespace AxDynManager
                 if (service.DisplayName.Contains(serviceName))
                 {
                     System.Diagnostics.Debug.Print(service.DisplayName + " is " + service.Status.ToString() + ".");
+                    foreach (ServiceController other in serviceCollection) if (other != service) other.Dispose();
                     return service;
                 }
             }
 
+            foreach (ServiceController service in serviceCollection) service.Dispose();
             return null;
         }
 
@@ -109,13 +112,21 @@ namespace AxDynManager
             System.Diagnostics.Debug.Print("updateAOSServiceList() - start");
             foreach (AOSServiceData clsAOSService in _serviceDataList)
             {
-                ServiceController tmpService = new ServiceController(clsAOSService.ServiceName, clsAOSService.ServiceMachineName);
+                using ServiceController tmpService = new ServiceController(clsAOSService.ServiceName, clsAOSService.ServiceMachineName);
                 if (tmpService == null) continue;
 
                 // Unlike getAOSServices, RecordUpdated is not set here.
-                if (clsAOSService.ServiceStatus_Current != tmpService.Status)
+                try
                 {
-                    clsAOSService.ServiceStatus_Current = tmpService.Status;
+                    if (clsAOSService.ServiceStatus_Current != tmpService.Status)
+                    {
+                        clsAOSService.ServiceStatus_Current = tmpService.Status;
+                    }
+                }
+                catch (InvalidOperationException)
+                {
+                    // A service that was removed, or whose computer cannot be reached, keeps its
+                    // last status, and the other services are still read.
                 }
             }
         }
@@ -151,7 +162,7 @@ namespace AxDynManager
 
         private static void serviceDo(AOSServiceData _serviceData, AOSServiceData.serviceStatusChangeType _serviceStatusChangeType)
         {
-            ServiceController controller = new ServiceController(_serviceData.ServiceName, _serviceData.ServiceMachineName);
+            using ServiceController controller = new ServiceController(_serviceData.ServiceName, _serviceData.ServiceMachineName);
 
             _serviceData.RecordUpdated = true;
 
@@ -181,9 +192,9 @@ namespace AxDynManager
                         _serviceData.ServiceStatus_ChangeTo = ServiceControllerStatus.Stopped;
                         controller.Stop();
 
-                        // Blocks the calling thread with no timeout until the stop finishes; a
-                        // service that never stops hangs the caller.
-                        controller.WaitForStatus(ServiceControllerStatus.Stopped);
+                        // Blocks the calling thread until the stop finishes, for at most two minutes;
+                        // a service that does not stop by then throws, and it is not started again.
+                        controller.WaitForStatus(ServiceControllerStatus.Stopped, TimeSpan.FromMinutes(2));
 
                         _serviceData.ServiceStatus_ChangeTo = ServiceControllerStatus.Running;
                         controller.Start();
@@ -234,7 +245,7 @@ namespace AxDynManager
             // includes the rest of the string.
             machineName = portIndex < 0 ? tmpStr.Substring(tmpiInt) : tmpStr.Substring(tmpiInt, portIndex - tmpiInt);
 
-            var controller = findServices(machineName, serviceName);
+            using var controller = findServices(machineName, serviceName);
             if (controller == null)
             {
                 return false;

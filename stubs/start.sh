@@ -6,7 +6,8 @@
 #    with @RUN@ in the seeded paths replaced by the run folder;
 #  - the Service Control Manager stand-in's files (stubs/services) in run/services;
 #  - the ax32.exe stand-in in run/bin, the configurations' bin folder, put first on PATH;
-#  - the update feed stand-in on 127.0.0.1:$FEED_PORT serving $UPDATE_FEED, reached through http_proxy.
+#  - the update feed stand-in on 127.0.0.1:$FEED_PORT serving $UPDATE_FEED over TLS, reached through
+#    http_proxy; its certificate is trusted in the run folder's HOME.
 set -euo pipefail
 stubs=$(cd "$(dirname "$0")" && pwd)
 top=$(dirname "$stubs")
@@ -39,7 +40,8 @@ export http_proxy="http://127.0.0.1:$port"
 python3 "$stubs/update_feed.py" "$port" "$feed" &
 feed_pid=$!
 trap 'kill $feed_pid' EXIT
-sleep 0.5
+# The first start makes the feed's certificate first: wait until it listens.
+for _ in $(seq 50); do (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null && break; sleep 0.2; done
 
 cd "$run"
 exe="$top/src/bin/Debug/net48/AxDynManager.exe"

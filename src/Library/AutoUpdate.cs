@@ -16,7 +16,7 @@ namespace AxDynManager.Library
         /// </summary>
         public static void CheckUpdate(string applicationName, Version applicationVersion)
         {
-            string url = string.Format("http://updates.example/uploads/{0}/update.xml",applicationName);
+            string url = string.Format("https://updates.example/uploads/{0}/update.xml",applicationName);
             
             String UrlString = "";
             Version Latestversion = null;

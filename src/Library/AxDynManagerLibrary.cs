@@ -45,7 +45,7 @@ namespace AxDynManager.Library
                 
                 // for version 1.0.0.4
                 if (    settingsDataManager.Config.lastVersion == null
-                    || (settingsDataManager.Config.lastVersion.CompareTo("1.0.0.4") < 0)
+                    || (new Version(settingsDataManager.Config.lastVersion).CompareTo(new Version("1.0.0.4")) < 0)
                     )
                 {
                     settingsDataManager.Config.useAutoUpdate = true;
@@ -160,7 +160,7 @@ namespace AxDynManager.Library
         {
             Stopwatch methodWatch = Stopwatch.StartNew();
 
-            Ping ping = new Ping();
+            using Ping ping = new Ping();
             PingReply reply;
 
             try
@@ -317,7 +317,7 @@ namespace AxDynManager.Library
             {
                 // Building the ServiceController runs on a worker thread to keep the UI thread
                 // free; a null result reaches the update below.
-                ServiceController service = await Task.Run(() => GetServiceFromAOSServiceData(AOSServiceData));
+                using ServiceController service = await Task.Run(() => GetServiceFromAOSServiceData(AOSServiceData));
 
                 UpdateAOSServiceDataListFromService(_aosServiceDataList, service);
             }
@@ -335,6 +335,7 @@ namespace AxDynManager.Library
             foreach (ServiceController service in services ?? new ServiceController[0])
             {
                 UpdateAOSServiceDataListFromService(_aosServiceDataList, service);
+                service.Dispose();
             }
             methodWatch.Stop();
             UtilLogging.LogMessageToFile(string.Format("UpdateAOSServiceDataListFromComputerData ({0})", computerData.ComputerName), "", true, methodWatch.ElapsedMilliseconds);

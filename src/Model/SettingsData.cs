@@ -128,7 +128,7 @@ namespace AxDynManager.Model
 
             if (File.Exists(configFileName))
             {
-                StreamReader stream = File.OpenText(configFileName);
+                using StreamReader stream = File.OpenText(configFileName);
                 Type type = settingsData.GetType();
                 XmlSerializer serializer = new XmlSerializer(type);
                 Object obj = serializer.Deserialize(stream);
@@ -171,7 +171,7 @@ namespace AxDynManager.Model
 
             if (File.Exists(configFileName))
             {
-                StreamReader stream = File.OpenText(configFileName);
+                using StreamReader stream = File.OpenText(configFileName);
                 Type type = formData.GetType();
                 XmlSerializer serializer = new XmlSerializer(type);
                 Object obj = serializer.Deserialize(stream);
@@ -229,7 +229,7 @@ namespace AxDynManager.Model
 
             if (File.Exists(configFileName))
             {
-                StreamReader stream = File.OpenText(configFileName);
+                using StreamReader stream = File.OpenText(configFileName);
                 Type type = splitContainerData.GetType();
                 XmlSerializer serializer = new XmlSerializer(type);
                 Object obj = serializer.Deserialize(stream);
@@ -282,7 +282,7 @@ namespace AxDynManager.Model
 
             if (File.Exists(configFileName))
             {
-                StreamReader stream = File.OpenText(configFileName);
+                using StreamReader stream = File.OpenText(configFileName);
                 Type type = dataGridViewDta.GetType();
                 XmlSerializer serializer = new XmlSerializer(type);
                 Object obj = serializer.Deserialize(stream);
@@ -294,7 +294,7 @@ namespace AxDynManager.Model
                 // columns moves the saved widths with them.
                 foreach (DataGridViewColumn column in _dataGridView.Columns)
                 {
-                    if (dataGridViewDta.dataGridViewColumns.Length >= column.DisplayIndex)
+                    if (dataGridViewDta.dataGridViewColumns.Length > column.DisplayIndex)
                     {
                         if (dataGridViewDta.dataGridViewColumns[column.DisplayIndex] != 0)
                         {
@@ -312,11 +312,12 @@ namespace AxDynManager.Model
             configFileName = GetFileName(_dataGridView.Name);
             SettingsDataDataGridView dataGridViewDta = new SettingsDataDataGridView();
 
-            // Each column writes into the slot of its DisplayIndex. A control with more than ten
-            // columns would index past the array and throw.
+            // Each column writes into the slot of its DisplayIndex; columns past the ten slots are
+            // not saved.
             foreach (DataGridViewColumn column in _dataGridView.Columns)
             {
-                dataGridViewDta.dataGridViewColumns[column.DisplayIndex] = column.Width;
+                if (column.DisplayIndex < dataGridViewDta.dataGridViewColumns.Length)
+                    dataGridViewDta.dataGridViewColumns[column.DisplayIndex] = column.Width;
             }
 
 
@@ -349,7 +350,7 @@ namespace AxDynManager.Model
 
             if (File.Exists(configFileName))
             {
-                StreamReader stream = File.OpenText(configFileName);
+                using StreamReader stream = File.OpenText(configFileName);
                 Type type = listViewData.GetType();
                 XmlSerializer serializer = new XmlSerializer(type);
                 Object obj = serializer.Deserialize(stream);
@@ -359,7 +360,7 @@ namespace AxDynManager.Model
 
                 foreach (ColumnHeader column in _listView.Columns)
                 {
-                    if (listViewData.listViewColumns.Length >= column.DisplayIndex)
+                    if (listViewData.listViewColumns.Length > column.DisplayIndex)
                     {
                         if (listViewData.listViewColumns[column.DisplayIndex] != 0)
                         {
@@ -380,7 +381,8 @@ namespace AxDynManager.Model
 
             foreach (ColumnHeader column in _listView.Columns)
             {
-                listViewData.listViewColumns[column.DisplayIndex] = column.Width;
+                if (column.DisplayIndex < listViewData.listViewColumns.Length)
+                    listViewData.listViewColumns[column.DisplayIndex] = column.Width;
             }
 
 
@@ -468,7 +470,7 @@ namespace AxDynManager.Model
                     var version = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version;
 
                     string curPath = version.ToString();
-                    string oldPath = String.Format("{0}.{1}.{2}.{3}", version.Major, version.Minor, version.MajorRevision, version.MinorRevision - 1);
+                    string oldPath = String.Format("{0}.{1}.{2}.{3}", version.Major, version.Minor, version.Build, version.Revision - 1);
                     fullPath = fullPath.Replace(curPath, oldPath);
                 }
             }

@@ -13,7 +13,7 @@ namespace System.ServiceProcess
 
     public enum ServiceStartMode { Boot = 0, System = 1, Automatic = 2, Manual = 3, Disabled = 4 }
 
-    public class ServiceController
+    public class ServiceController : IDisposable
     {
         public ServiceController(string name, string machineName)
         {
@@ -46,9 +46,20 @@ namespace System.ServiceProcess
             WriteStatus(ServiceControllerStatus.Stopped);
         }
 
-        public void WaitForStatus(ServiceControllerStatus desiredStatus)
+        public void WaitForStatus(ServiceControllerStatus desiredStatus, TimeSpan timeout)
         {
-            while (Status != desiredStatus) Thread.Sleep(250);
+            DateTime end = DateTime.Now + timeout;
+            while (Status != desiredStatus)
+            {
+                if (DateTime.Now >= end)
+                    throw new TimeoutException($"Service {ServiceName} on computer '{MachineName}' did not reach {desiredStatus}.");
+                Thread.Sleep(250);
+            }
+        }
+
+        // The stand-in keeps no handle: each status is read from the file.
+        public void Dispose()
+        {
         }
 
         private static string FileOf(string machineName)

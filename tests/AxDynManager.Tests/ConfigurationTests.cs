@@ -39,8 +39,11 @@ namespace AxDynManager.Tests
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ax32.exe"), client);
             Process.Start("chmod", "+x " + client).WaitForExit();
             Environment.SetEnvironmentVariable("PATH", config.parmBinDir + ":" + Environment.GetEnvironmentVariable("PATH"));
+            Environment.SetEnvironmentVariable("AX_BIN", config.parmBinDir);
+            AXConfigData fromVariable = Config("from variable");
+            fromVariable.parmBinDir = "%AX_BIN%";
             Services("localhost", Aos01Running.Replace("Running", "Stopped"));
-            MainForm form = OpenWith(config);
+            MainForm form = OpenWith(config, fromVariable);
             Ui.Select(Ui.Find<ListView>(form, "listViewAXConfig"), 0);
 
             List<string> messages = Ui.Answer(() => Ui.Click(form, "startConfigToolStripMenuItem"));
@@ -48,9 +51,12 @@ namespace AxDynManager.Tests
 
             Services("localhost", Aos01Running);
             Ui.Click(form, "startConfigToolStripMenuItem");
+            Ui.Select(Ui.Find<ListView>(form, "listViewAXConfig"), 1);
+            Assert.Empty(Ui.Answer(() => Ui.Click(form, "startConfigToolStripMenuItem")));
             string clientLog = Path.Combine(config.parmBinDir, "ax32-standin.log");
-            Assert.True(Ui.Pump(() => File.Exists(clientLog)));
-            Assert.Equal(config.parmBinDir + " -log=" + config.parmLog + " -AOS2=01-AOS@localhost:2712 -company=dat", File.ReadAllText(clientLog).Trim());
+            string started = config.parmBinDir + " -log=" + config.parmLog + " -AOS2=01-AOS@localhost:2712 -company=dat";
+            Assert.True(Ui.Pump(() => File.Exists(clientLog) && File.ReadAllLines(clientLog).Length == 2));
+            Assert.Equal(new[] { started, started }, File.ReadAllLines(clientLog));
         }
 
         [Fact]
@@ -63,11 +69,13 @@ namespace AxDynManager.Tests
             {
                 Ui.Find<TextBox>(dialog, "tbName").Text = "renamed";
                 Ui.Find<TextBox>(dialog, "tbCompany").Text = "ceu";
+                Ui.Find<TextBox>(dialog, "tbStartupmsg").Text = "Hello; welcome";
                 dialog.Close();
             });
 
             Assert.Equal(new[] { "renamed" }, ListedNames(form));
-            Assert.Equal("ceu", HandleAxConfigs.loadFromFile().Single().parmCompany);
+            AXConfigData saved = HandleAxConfigs.loadFromFile().Single();
+            Assert.Equal(new[] { "ceu", "Hello; welcome" }, new[] { saved.parmCompany, saved.parmStartupmsg });
         }
 
         [Fact]
@@ -136,7 +144,7 @@ namespace AxDynManager.Tests
         {
             AXConfigData config = new AXConfigData { parmLog = @"C:\AX logs", parmAOS2 = "a@h1:2712;b@h2", parmStartupmsg = "hello you", parmAol = "", parmNoauto = true };
 
-            Assert.Equal(@" -log=C:\AX_logs -AOS2=a@h1:2712 -AOS2=b@h2 -startupmsg=hello" + "\u00A0" + "you -noauto", config.getParmString());
+            Assert.Equal(@" -log=""C:\AX logs"" -AOS2=a@h1:2712 -AOS2=b@h2 -startupmsg=hello" + "\u00A0" + "you -noauto", config.getParmString());
         }
 
         [Fact]
