@@ -57,7 +57,7 @@ namespace AxDynManager
             axVersion = (AXVersions)Enum.Parse(typeof(AXVersions), fields[i++]);
             parmBinDir = fields[i++];
             parmLog = fields[i++];
-            parmAOS2 = fields[i++].Replace('¤', ';');  // Restore the semi-colons between multiple AOS entries
+            parmAOS2 = fields[i++];  // The semi-colons between multiple AOS entries are restored above
             parmAosencryption = fields[i++];
             parmUseserverprinters = Boolean.Parse(fields[i++]);
             parmAol = fields[i++];
