@@ -50,12 +50,13 @@ namespace AxDynManager.Tests
             Assert.Equal(new[] { "The AOS service of configuration demo is not running." }, messages);
 
             Services("localhost", Aos01Running);
+            string clientLog = Path.Combine(config.parmBinDir, "ax32-standin.log");
             Ui.Click(form, "startConfigToolStripMenuItem");
+            Assert.True(Ui.Pump(() => File.Exists(clientLog) && File.ReadAllLines(clientLog).Length == 1));
             Ui.Select(Ui.Find<ListView>(form, "listViewAXConfig"), 1);
             Assert.Empty(Ui.Answer(() => Ui.Click(form, "startConfigToolStripMenuItem")));
-            string clientLog = Path.Combine(config.parmBinDir, "ax32-standin.log");
             string started = config.parmBinDir + " -log=" + config.parmLog + " -AOS2=01-AOS@localhost:2712 -company=dat";
-            Assert.True(Ui.Pump(() => File.Exists(clientLog) && File.ReadAllLines(clientLog).Length == 2));
+            Assert.True(Ui.Pump(() => File.ReadAllLines(clientLog).Length == 2));
             Assert.Equal(new[] { started, started }, File.ReadAllLines(clientLog));
         }
 
