@@ -48,5 +48,5 @@ exe="$top/src/bin/Debug/net48/AxDynManager.exe"
 if [ -n "${DISPLAY:-}" ]; then
   mono "$exe"
 else
-  xvfb-run -a mono "$exe"
+  xvfb-run -a -s "-screen 0 1280x1024x24 -noreset" mono "$exe"
 fi

@@ -9,6 +9,6 @@ mkdir -p "$work/home/Desktop" "$work/registry"
 cp -r "$top/stubs/registry/LocalMachine" "$work/registry/"
 export DOTNET_CLI_HOME="$HOME" HOME="$work/home" MONO_REGISTRY_PATH="$work/registry" MONO_IOMAP=all
 unset XDG_DATA_HOME XDG_CONFIG_HOME
-display=(xvfb-run -a)
+display=(xvfb-run -a -s "-screen 0 1280x1024x24 -noreset")
 [ -z "${DISPLAY:-}" ] || display=()
 "${display[@]}" dotnet test "$top/tests/AxDynManager.Tests" --no-build "$@"

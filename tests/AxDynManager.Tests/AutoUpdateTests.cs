@@ -62,7 +62,7 @@ namespace AxDynManager.Tests
 
             File.WriteAllText(Path.Combine(Folder, "update.xml"), "no feed here");
             Assert.Empty(CheckUpdate());
-            Assert.Equal(2, requests.Count);
+            Assert.True(Ui.Pump(() => requests.Count == 2));
         }
 
         [Fact]
