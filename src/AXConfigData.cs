@@ -88,10 +88,10 @@ namespace AxDynManager
                 // gives " -AOS2=a@h:2712 -AOS2=b@h".
                 if (parmAOS2.Contains(";")) // Handle multiple
                 {
-                    string[] tmpStrings = parmAOS2.Split(';');
-                    foreach (string tmpStr in tmpStrings)
+                    string[] aosEntries = parmAOS2.Split(';');
+                    foreach (string aosEntry in aosEntries)
                     {
-                        parmString += " -AOS2=" + tmpStr;
+                        parmString += " -AOS2=" + aosEntry;
                     }
                 }
                 else

@@ -7,28 +7,28 @@ namespace AxDynManager
 {
     public class AXStartup
     {
-        public static void StartAX(AXConfigData _clsDataAXConfigList)
+        public static void StartAX(AXConfigData _axConfigData)
         {
             using Process process = new Process(); //创建新进程引擎
             ProcessStartInfo startInfo = new ProcessStartInfo();  //创建新进程信息引擎
-            UtilLogging.LogMessageToFile(string.Format("AXStartup.StartAX called with {0}",_clsDataAXConfigList.ToString()));
+            UtilLogging.LogMessageToFile(string.Format("AXStartup.StartAX called with {0}",_axConfigData.ToString()));
 
             // The bin directory, and the log directory when one is set, must exist after environment
             // variables are expanded, or nothing is started; a null bin path throws in
             // ExpandEnvironmentVariables.
-            if (!AxBinDirExists(_clsDataAXConfigList.parmBinDir)) return;
-            if (!string.IsNullOrEmpty(_clsDataAXConfigList.parmLog) && !AxLogDirExists(_clsDataAXConfigList.parmLog)) return;
+            if (!AxBinDirExists(_axConfigData.parmBinDir)) return;
+            if (!string.IsNullOrEmpty(_axConfigData.parmLog) && !AxLogDirExists(_axConfigData.parmLog)) return;
             
             startInfo.WindowStyle = ProcessWindowStyle.Hidden;
 
-            startInfo.WorkingDirectory = Environment.ExpandEnvironmentVariables(_clsDataAXConfigList.parmBinDir);
+            startInfo.WorkingDirectory = Environment.ExpandEnvironmentVariables(_axConfigData.parmBinDir);
 
             // Resolved against the working directory above, which is the expanded bin directory
             // checked earlier.
             startInfo.FileName = "ax32.exe";
             
 
-            startInfo.Arguments = _clsDataAXConfigList.getParmString();
+            startInfo.Arguments = _axConfigData.getParmString();
 
             UtilLogging.LogMessageToFile(@"Start AX");
             UtilLogging.LogMessageToFile($"Workingdirectory {startInfo.WorkingDirectory}");

@@ -6,17 +6,17 @@ namespace AxDynManager
     public partial class EditAxConfig : Form
     {
 
-        AXConfigData clsDataAXConfigList;
+        AXConfigData axConfigData;
 
 
         /// <summary>
         /// The instance passed in is edited in place by returnValue, so the caller sees the changes
         /// through its own reference.
         /// </summary>
-        public EditAxConfig(AXConfigData _clsDataAXConfigList)
+        public EditAxConfig(AXConfigData _axConfigData)
         {
             InitializeComponent();
-            clsDataAXConfigList = _clsDataAXConfigList;
+            axConfigData = _axConfigData;
             // Must run before InitFieldValues so the combo boxes already hold their items when
             // their Text is set.
             InitFieldProperties();
@@ -35,7 +35,7 @@ namespace AxDynManager
             }
 
             // All Layers in dropdown
-            if (clsDataAXConfigList.axVersion == AXConfigData.AXVersions.AX50) // AX version 5.0
+            if (axConfigData.axVersion == AXConfigData.AXVersions.AX50) // AX version 5.0
             {
                 // The layer list is chosen once from the stored version. Picking another version
                 // in cbAxVersion does not refill it or re-enable the disabled controls.
@@ -63,25 +63,25 @@ namespace AxDynManager
         /// </summary>
         private void InitFieldValues()
         {
-            tbName.Text = clsDataAXConfigList.name;
-            cbAxVersion.Text = clsDataAXConfigList.axVersion.ToString();
-            tbBinDir.Text = clsDataAXConfigList.parmBinDir;
-            tbLog.Text = clsDataAXConfigList.parmLog;
-            tbAOS2.Text = clsDataAXConfigList.parmAOS2;
+            tbName.Text = axConfigData.name;
+            cbAxVersion.Text = axConfigData.axVersion.ToString();
+            tbBinDir.Text = axConfigData.parmBinDir;
+            tbLog.Text = axConfigData.parmLog;
+            tbAOS2.Text = axConfigData.parmAOS2;
             // Only the exact string "1" checks the box. Null or any other value leaves it
             // unchecked.
-            if (clsDataAXConfigList.parmAosencryption == "1") cbAosEncryption.Checked = true;
-            cbUseserverprinters.Checked = clsDataAXConfigList.parmUseserverprinters;
-            cbAol.Text = clsDataAXConfigList.parmAol;
-            tbAolCode.Text = clsDataAXConfigList.parmAolCode;
-            cbGlobalbreakpoints.Checked = clsDataAXConfigList.parmGlobalbreakpoints;
-            if (clsDataAXConfigList.parmXppdebug == "1") cbXppdebug.Checked = true;
-            tbCompany.Text = clsDataAXConfigList.parmCompany;
-            tbStartupmsg.Text = clsDataAXConfigList.parmStartupmsg;
-            tbLanguage.Text = clsDataAXConfigList.parmLanguage;
-            cbDevelopment.Checked = clsDataAXConfigList.parmDevelopment;
-            tbModel.Text = clsDataAXConfigList.parmModel;
-            cbNoauto.Checked = clsDataAXConfigList.parmNoauto;
+            if (axConfigData.parmAosencryption == "1") cbAosEncryption.Checked = true;
+            cbUseserverprinters.Checked = axConfigData.parmUseserverprinters;
+            cbAol.Text = axConfigData.parmAol;
+            tbAolCode.Text = axConfigData.parmAolCode;
+            cbGlobalbreakpoints.Checked = axConfigData.parmGlobalbreakpoints;
+            if (axConfigData.parmXppdebug == "1") cbXppdebug.Checked = true;
+            tbCompany.Text = axConfigData.parmCompany;
+            tbStartupmsg.Text = axConfigData.parmStartupmsg;
+            tbLanguage.Text = axConfigData.parmLanguage;
+            cbDevelopment.Checked = axConfigData.parmDevelopment;
+            tbModel.Text = axConfigData.parmModel;
+            cbNoauto.Checked = axConfigData.parmNoauto;
         }
 
         /// <summary>
@@ -90,29 +90,29 @@ namespace AxDynManager
         /// </summary>
         public AXConfigData returnValue()
         {
-            clsDataAXConfigList.name = tbName.Text;
+            axConfigData.name = tbName.Text;
             // Enum.Parse throws if the combo text is not an AXVersions name, for example when text
             // was typed into the box or it was left empty.
-            clsDataAXConfigList.axVersion = (AXConfigData.AXVersions) Enum.Parse(typeof(AXConfigData.AXVersions), cbAxVersion.Text);
-            clsDataAXConfigList.parmBinDir = tbBinDir.Text;
-            clsDataAXConfigList.parmLog = tbLog.Text;
-            clsDataAXConfigList.parmAOS2 = tbAOS2.Text;
+            axConfigData.axVersion = (AXConfigData.AXVersions) Enum.Parse(typeof(AXConfigData.AXVersions), cbAxVersion.Text);
+            axConfigData.parmBinDir = tbBinDir.Text;
+            axConfigData.parmLog = tbLog.Text;
+            axConfigData.parmAOS2 = tbAOS2.Text;
             // Unchecked is stored as null rather than "0", so a value other than "1" read at load
             // is not kept.
-            if (cbAosEncryption.Checked) clsDataAXConfigList.parmAosencryption = "1"; else clsDataAXConfigList.parmAosencryption = null;
-            clsDataAXConfigList.parmUseserverprinters = cbUseserverprinters.Checked;
-            clsDataAXConfigList.parmAol = cbAol.Text;
-            clsDataAXConfigList.parmAolCode = tbAolCode.Text;
-            clsDataAXConfigList.parmGlobalbreakpoints = cbGlobalbreakpoints.Checked;
-            if (cbXppdebug.Checked) clsDataAXConfigList.parmXppdebug = "1"; else clsDataAXConfigList.parmXppdebug = null;
-            clsDataAXConfigList.parmCompany = tbCompany.Text;
-            clsDataAXConfigList.parmStartupmsg = tbStartupmsg.Text;
-            clsDataAXConfigList.parmLanguage = tbLanguage.Text;
-            clsDataAXConfigList.parmDevelopment = cbDevelopment.Checked;
-            clsDataAXConfigList.parmModel = tbModel.Text;
-            clsDataAXConfigList.parmNoauto = cbNoauto.Checked;
+            if (cbAosEncryption.Checked) axConfigData.parmAosencryption = "1"; else axConfigData.parmAosencryption = null;
+            axConfigData.parmUseserverprinters = cbUseserverprinters.Checked;
+            axConfigData.parmAol = cbAol.Text;
+            axConfigData.parmAolCode = tbAolCode.Text;
+            axConfigData.parmGlobalbreakpoints = cbGlobalbreakpoints.Checked;
+            if (cbXppdebug.Checked) axConfigData.parmXppdebug = "1"; else axConfigData.parmXppdebug = null;
+            axConfigData.parmCompany = tbCompany.Text;
+            axConfigData.parmStartupmsg = tbStartupmsg.Text;
+            axConfigData.parmLanguage = tbLanguage.Text;
+            axConfigData.parmDevelopment = cbDevelopment.Checked;
+            axConfigData.parmModel = tbModel.Text;
+            axConfigData.parmNoauto = cbNoauto.Checked;
 
-            return clsDataAXConfigList;
+            return axConfigData;
         }
 
         // Bin folder dialog

@@ -224,26 +224,26 @@ namespace AxDynManager
         /// AOS01 and machine srv. Returns true when there is no AOS or no name before '@', so
         /// startup is not blocked.
         /// </summary>
-        public static bool isServiceRunning(AXConfigData clsDataAXConfigList)
+        public static bool isServiceRunning(AXConfigData axConfigData)
         {
-            var tmpStr = clsDataAXConfigList.parmAOS2;
-            if (string.IsNullOrEmpty(tmpStr)) return true;
+            var aos = axConfigData.parmAOS2;
+            if (string.IsNullOrEmpty(aos)) return true;
             
-            int tmpiInt = tmpStr.IndexOf('@');
+            int atIndex = aos.IndexOf('@');
 
-            if (tmpiInt <= 0) return true;
+            if (atIndex <= 0) return true;
 
             string serviceName;
             string machineName;
 
-            serviceName = tmpStr.Substring(0, tmpiInt);
+            serviceName = aos.Substring(0, atIndex);
 
-            tmpiInt++;
+            atIndex++;
 
-            int portIndex = tmpStr.IndexOf(':', tmpiInt);
+            int portIndex = aos.IndexOf(':', atIndex);
             // For several ';'-joined entries with no port in the first one, the machine part
             // includes the rest of the string.
-            machineName = portIndex < 0 ? tmpStr.Substring(tmpiInt) : tmpStr.Substring(tmpiInt, portIndex - tmpiInt);
+            machineName = portIndex < 0 ? aos.Substring(atIndex) : aos.Substring(atIndex, portIndex - atIndex);
 
             using var controller = findServices(machineName, serviceName);
             if (controller == null)
