@@ -75,7 +75,7 @@ namespace AxDynManager
             foreach (ServiceController service in serviceCollection) service.Dispose();
         }
 
-        public static ServiceController findServices(string computerName, string serviceName)
+        public static ServiceController findService(string computerName, string serviceName)
         {
             if (computerName == "") computerName = System.Environment.MachineName;
 
@@ -245,7 +245,7 @@ namespace AxDynManager
             // includes the rest of the string.
             machineName = portIndex < 0 ? aos.Substring(atIndex) : aos.Substring(atIndex, portIndex - atIndex);
 
-            using var controller = findServices(machineName, serviceName);
+            using var controller = findService(machineName, serviceName);
             if (controller == null)
             {
                 return false;
