@@ -11,7 +11,7 @@ namespace AxDynManager
         {
             using Process process = new Process(); //创建新进程引擎
             ProcessStartInfo startInfo = new ProcessStartInfo();  //创建新进程信息引擎
-            UtilLogging.LogMessageToFile(string.Format("AXStartup.StartAX called with {0}",_axConfigData.ToString()));
+            UtilLogging.LogMessageToFile(string.Format("AXStartup.StartAX called with {0}",_axConfigData));
 
             // The bin directory, and the log directory when one is set, must exist after environment
             // variables are expanded, or nothing is started; a null bin path throws in

@@ -81,8 +81,7 @@ namespace AxDynManager
 
         public static List<AXConfigData> importFromRegistry()
         {
-            List<AXConfigData> axConfigDataList = getAXConfigListReg();
-            return axConfigDataList;
+            return getAXConfigListReg();
         }
 
         /// <summary>
@@ -199,16 +198,13 @@ namespace AxDynManager
 
         internal static List<AXConfigData> importFromConfigFile()
         {
-            List<AXConfigData> axConfigDataList = getAXConfigListFile();
-            return axConfigDataList;
+            return getAXConfigListFile();
         }
 
         private static List<AXConfigData> getAXConfigListFile()
         {
             List<AXConfigData> axConfigDataList = loadFromFile();
             if (axConfigDataList == null) axConfigDataList = new List<AXConfigData>();
-
-            var axConfigData = new AXConfigData();
 
             // If the dialog is cancelled the cached list is returned unchanged and nothing is
             // saved.
@@ -217,7 +213,7 @@ namespace AxDynManager
             {
                 // May return null if the file vanished after selection; that null is then added to
                 // the list.
-                axConfigData = loadFromConfigFile(configFileName);
+                AXConfigData axConfigData = loadFromConfigFile(configFileName);
                 axConfigDataList.Add(axConfigData);
                 saveToFile(axConfigDataList);
             }
@@ -241,10 +237,9 @@ namespace AxDynManager
                 while (line != null && line != "")
                 {
                     line = line.TrimStart(' ');
-                    int configNameIndex = line.IndexOf("Configuration:");
                     if (line.IndexOf("Configuration:") == 0)
                     {
-                        // Skips the 15 characters of "Configuration:" plus one separator
+                        // Skips the 14 characters of "Configuration:" plus one separator
                         // character, e.g. "Configuration: Test" gives "Test".
                         axConfigData.name = line.Substring(15);
                     }
@@ -290,7 +285,7 @@ namespace AxDynManager
                     _axConfigData.parmXppdebug = parms[2];
                     break;
                 case "globalbreakpoints":
-                    _axConfigData.parmGlobalbreakpoints = parms[2] == "1" ? true : false;
+                    _axConfigData.parmGlobalbreakpoints = parms[2] == "1";
                     break;
                 case "aol":
                     _axConfigData.parmAol = parms[2];
@@ -302,7 +297,7 @@ namespace AxDynManager
                     _axConfigData.parmLanguage = parms[2];
                     break;
                 case "exposeserverprinters":
-                    _axConfigData.parmUseserverprinters = parms[2] == "1" ? true : false;
+                    _axConfigData.parmUseserverprinters = parms[2] == "1";
                     break;
                 case "traceeventsenabled":
                     _axConfigData.axVersion = AXConfigData.AXVersions.AX50;
@@ -336,12 +331,9 @@ namespace AxDynManager
         {
             if (string.IsNullOrEmpty(filePath)) return filePath;
 
-            string tmpStr = filePath.Substring(0, 1);
             if (filePath.Substring(0, 1) == @"\") return filePath;
 
-            tmpStr = filePath.Replace(@"\\", @"\");
-
-            return tmpStr;
+            return filePath.Replace(@"\\", @"\");
         }
     }
 }

@@ -153,10 +153,8 @@ namespace AxDynManager
         {
             foreach (clsDataAXConfigList i in this.List)
             {
-                // IndexOf finds the first equal element, which is this same reference unless
-                // Equals is overridden.
                 if (i.name == _key)
-                    return (clsDataAXConfigList)this.List[this.List.IndexOf(i)];
+                    return i;
             }
             return null;
         }

@@ -19,7 +19,6 @@ namespace AxDynManager
             if (computerName == "") computerName = System.Environment.MachineName;
 
             string serviceDescription;
-            string serviceStatus;
 
             ServiceController[] serviceCollection;
             try
@@ -34,7 +33,6 @@ namespace AxDynManager
             foreach (ServiceController service in serviceCollection)
             {
                 serviceDescription = service.DisplayName;
-                serviceStatus = service.Status.ToString();
                 
                 if (serviceDescription.Contains("Dynamics"))
                 {

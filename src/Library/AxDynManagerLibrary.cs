@@ -226,8 +226,6 @@ namespace AxDynManager.Library
                 // Find all the services whose display name contains "Dynamics"
                 foreach (ServiceController service in services)
                 {
-                    string serviceName = service.ServiceName;
-                    string status = service.Status.ToString();
                     string displayName = service.DisplayName;
 
                     if (displayName.Contains("Dynamics"))
@@ -348,8 +346,6 @@ namespace AxDynManager.Library
         /// </summary>
         private static void UpdateAOSServiceDataListFromService(List<AOSServiceData> _aosServiceDataList, ServiceController service)
         {
-            string serviceName = service.ServiceName;
-            string status = service.Status.ToString();
             string displayName = service.DisplayName;
 
             displayName = displayName.Substring(displayName.IndexOf("$") + 1);
