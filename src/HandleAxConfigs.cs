@@ -180,18 +180,18 @@ namespace AxDynManager
             if (_regValue == null) return null;
 
             // The cast throws if a value is stored as a non-string registry type.
-            string _regValueString = (string)_regValue;
-            if (_regValueString == "") return null;
+            string regValueString = (string)_regValue;
+            if (regValueString == "") return null;
 
-            return _regValueString;
+            return regValueString;
         }
 
         private static bool regValue2Bool(object _regValue)
         {
             if (_regValue == null) return false;
 
-            int _regValueInt = (int)_regValue;
-            if (_regValueInt == 1) return true;
+            int regValueInt = (int)_regValue;
+            if (regValueInt == 1) return true;
 
             return false;
         }

@@ -194,10 +194,10 @@ namespace AxDynManager.Library
         public static List<AXConfigData> GetAXConfigDataList()
         {
             Stopwatch methodWatch = Stopwatch.StartNew();
-            List<AXConfigData> _AXConfigDataList = HandleAxConfigs.get();
+            List<AXConfigData> axConfigDataList = HandleAxConfigs.get();
             methodWatch.Stop();
             UtilLogging.LogMessageToFile("GetAXConfigDataList", "", true, methodWatch.ElapsedMilliseconds);
-            return _AXConfigDataList;
+            return axConfigDataList;
         }
 
         /// <summary>
@@ -311,11 +311,11 @@ namespace AxDynManager.Library
             Stopwatch methodWatch = Stopwatch.StartNew();
             // A refreshed record is found again by service and machine name, so it updates the
             // same entry in place.
-            foreach (AOSServiceData AOSServiceData in _aosServiceDataList.Where(item => item.RecordUpdated))
+            foreach (AOSServiceData aosServiceData in _aosServiceDataList.Where(item => item.RecordUpdated))
             {
                 // Building the ServiceController runs on a worker thread to keep the UI thread
                 // free; a null result reaches the update below.
-                using ServiceController service = await Task.Run(() => GetServiceFromAOSServiceData(AOSServiceData));
+                using ServiceController service = await Task.Run(() => GetServiceFromAOSServiceData(aosServiceData));
 
                 UpdateAOSServiceDataListFromService(_aosServiceDataList, service);
             }
@@ -463,14 +463,14 @@ namespace AxDynManager.Library
         public static void UpdateAOSServiceListChanging(List<AOSServiceData> _AOSServiceList)
         {
             Stopwatch methodWatch = Stopwatch.StartNew();
-            foreach (AOSServiceData AOSServiceData in _AOSServiceList.Where<AOSServiceData>(x=> x.RecordUpdated))
+            foreach (AOSServiceData aosServiceData in _AOSServiceList.Where(x=> x.RecordUpdated))
             {
-                ServiceController service = new ServiceController(AOSServiceData.ServiceName, AOSServiceData.ServiceMachineName);
+                ServiceController service = new ServiceController(aosServiceData.ServiceName, aosServiceData.ServiceMachineName);
                 if (service != null)
                 {
-                    if (AOSServiceData.ServiceStatus_Current != service.Status)
+                    if (aosServiceData.ServiceStatus_Current != service.Status)
                     {
-                        AOSServiceData.ServiceStatus_Current = service.Status;
+                        aosServiceData.ServiceStatus_Current = service.Status;
                     }
                 }
             }
@@ -526,19 +526,19 @@ namespace AxDynManager.Library
                 }
             }
 
-            foreach (AOSServiceData AOSServiceData in _AOSServiceList.Where(x => x.RecordUpdated))
+            foreach (AOSServiceData aosServiceData in _AOSServiceList.Where(x => x.RecordUpdated))
             {
                 // The lookup is by the whole id text in column 1.
-                ListViewItem actListViewItem = _AOSServiceListView.Items.Cast<ListViewItem>().FirstOrDefault(x => x.SubItems[1].Text == AOSServiceData.ServiceId.ToString());
+                ListViewItem actListViewItem = _AOSServiceListView.Items.Cast<ListViewItem>().FirstOrDefault(x => x.SubItems[1].Text == aosServiceData.ServiceId.ToString());
                 if (actListViewItem == null)
                 {
                     actListViewItem = new ListViewItem();
-                    actListViewItem.SubItems.AddRange(new string[] { AOSServiceData.ServiceId.ToString(), AOSServiceData.ServiceMachineName, AOSServiceData.ServiceDisplayName
-                        , SettingsDataManager.GetUseServiceStartMode() ? AOSServiceData.ServiceStartMode.ToString() : "" });
+                    actListViewItem.SubItems.AddRange(new string[] { aosServiceData.ServiceId.ToString(), aosServiceData.ServiceMachineName, aosServiceData.ServiceDisplayName
+                        , SettingsDataManager.GetUseServiceStartMode() ? aosServiceData.ServiceStartMode.ToString() : "" });
 
                     // Image 0 means stopped, 2 means running, and 1 means any pending or paused
                     // state.
-                    switch (AOSServiceData.ServiceStatus_Current)
+                    switch (aosServiceData.ServiceStatus_Current)
                     {
                         case ServiceControllerStatus.Stopped: actListViewItem.ImageIndex = 0; break;
                         case ServiceControllerStatus.Running: actListViewItem.ImageIndex = 2; break;
@@ -549,7 +549,7 @@ namespace AxDynManager.Library
                 }
                 else
                 {
-                    switch (AOSServiceData.ServiceStatus_Current)
+                    switch (aosServiceData.ServiceStatus_Current)
                     {
                         case ServiceControllerStatus.Stopped: actListViewItem.ImageIndex = 0; break;
                         case ServiceControllerStatus.Running: actListViewItem.ImageIndex = 2; break;
@@ -559,8 +559,8 @@ namespace AxDynManager.Library
 
                 // The flag is cleared only when the target has been reached, so records still
                 // pending are repainted on later calls.
-                if (AOSServiceData.ServiceStatus_ChangeTo == AOSServiceData.ServiceStatus_Current)
-                    AOSServiceData.RecordUpdated = false;
+                if (aosServiceData.ServiceStatus_ChangeTo == aosServiceData.ServiceStatus_Current)
+                    aosServiceData.RecordUpdated = false;
 
                 // Abwechselnd je Computer einfärben
                 string actComputerName = "";
